@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public enum RenderBillBoardType
+{
+
+	Normal,
+	Horizontal,
+	Vertical
+}
