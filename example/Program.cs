@@ -28,7 +28,7 @@ static class Program
     static void Main(string[] args)
     {
         int seconds = args.Length > 0 ? int.Parse(args[0]) : 30;
-        Fill(new GameObject("menu").AddComponent<myScript>(), 0);
+        Fill(new GameObject("menu").AddComponent<menuAnim>(), 0);
         Fill(new GameObject("levelMap").AddComponent<levelSelectionAnim>(), -10);
 
         var snake = Make("snake", 0, -4).AddComponent<SnakeAnimation>();

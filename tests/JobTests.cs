@@ -69,7 +69,7 @@ public class JobTests
     [Fact]
     public void MenuIntroMovesPulsesAndFades()
     {
-        var menu = new GameObject("menu").AddComponent<myScript>();
+        var menu = new GameObject("menu").AddComponent<menuAnim>();
         Fill(menu);
         Run(0);
         Assert.Equal(0, Alpha(menu.blastImage1));
@@ -116,7 +116,6 @@ public class JobTests
         Near(-3, 0, map.shark.transform.position);
         Run(20);
         Near(0, 0, map.shark.transform.position);
-        Near(-0.15f, -0.15f, map.firstlevel_1.transform.position);
     }
 
     [Fact]

@@ -30,7 +30,7 @@ public class levelSelectionAnim : MonoBehaviour
         iTween.ScaleAdd(title, iTween.Hash("x", 0.15, "y", 0.15, "easeType", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.pingPong, "time", 1f, "Delay", 0f));
       
         iTween.ScaleAdd(firstlevel_1, iTween.Hash("x", 0.15, "y", 0.15, "easeType", iTween.EaseType.easeInQuad, "loopType", iTween.LoopType.pingPong, "time", 0.4f, "Delay", 0f));
-        iTween.MoveAdd(firstlevel_1, iTween.Hash("x", -0.15, "y", -0.15, "easeType", iTween.LoopType.pingPong, "time", 0.4f, "Delay", 9F));
+        iTween.MoveAdd(firstlevel_1, iTween.Hash("x", -0.15, "y", -0.15, "loopType", iTween.LoopType.pingPong, "time", 0.4f, "Delay", 9F));
        
         iTween.MoveAdd(firstlevel_2, iTween.Hash("x", 0.15, "loopType", iTween.LoopType.pingPong, "time", 1.5f, "Delay", 0f));
 

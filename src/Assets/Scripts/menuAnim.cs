@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class myScript : MonoBehaviour
+public class menuAnim : MonoBehaviour
 {
 
     string rewardedVideo;
