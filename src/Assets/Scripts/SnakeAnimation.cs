@@ -47,13 +47,8 @@ using System.Collections;
 		{
 			beingHandled = false;
 
-			{
-			float i = snakePosition.transform.position.x;
-			float j = snakePosition.transform.position.y;
-			float k = snakePosition.transform.position.z;
-			Imagebc.transform.position = new Vector3(i,j,k);
+			Imagebc.transform.position = snakePosition.transform.position;
 			cobool=false;
-			}
 		}
 	}
 	

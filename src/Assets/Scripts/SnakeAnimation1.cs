@@ -49,13 +49,8 @@ public class SnakeAnimation1 : MonoBehaviour {
 		{
 			beingHandled = false;
 			
-			{
-				float i = snakePosition.transform.position.x;
-				float j = snakePosition.transform.position.y;
-				float k = snakePosition.transform.position.z;
-				Imagebc.transform.position = new Vector3(i,j,k);
-				cobool=false;
-			}
+			Imagebc.transform.position = snakePosition.transform.position;
+			cobool=false;
 		}
 	}
 	

@@ -39,10 +39,7 @@ public class gifPlayer : MonoBehaviour
         if (beingHandled)
         {
             beingHandled = false;
-            float newX = giraffePosition.transform.position.x;
-            float newY = giraffePosition.transform.position.y;
-            float newZ = giraffePosition.transform.position.z;
-            Imagebc.transform.position = new Vector3(newX, newY, newZ);
+            Imagebc.transform.position = giraffePosition.transform.position;
             cobool = false;
         }
 

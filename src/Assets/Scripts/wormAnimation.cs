@@ -38,10 +38,7 @@ public class wormAnimation : MonoBehaviour
         if (beingHandled)
         {
             beingHandled = false;
-            float newX = wormPosition.transform.position.x;
-            float newY = wormPosition.transform.position.y;
-            float newZ = wormPosition.transform.position.z;
-            Imagebc.transform.position = new Vector3(newX, newY, newZ);
+            Imagebc.transform.position = wormPosition.transform.position;
             cobool = false;
         }
 
