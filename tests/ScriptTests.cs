@@ -6,11 +6,11 @@ using UnityEngine;
 using Xunit;
 
 // The engine stand-in's state is static: these tests share one class so that they run one after another.
-public class JobTests
+public class ScriptTests
 {
     const float Step = 1 / 30f;
 
-    public JobTests() { Engine.Reset(); }
+    public ScriptTests() { Engine.Reset(); }
 
     static GameObject Make(string name, float x = 0, float y = 0)
     {
